@@ -7,7 +7,6 @@ using QuasaLia.WAModel.Projects;
 using QuasaLia.WADAL.Users;
 using QuasaLia.WAModel.Users;
 using QuasaLia.WADAL.Common;
-using QuasaLia.WAModel.Common;
 
 public class ProjectApplication_UserControls_ProjectDetail : System.Web.UI.UserControl
 {
