@@ -13,7 +13,7 @@ src/App_Data/QuasaLia.db: src/App_Data/schema.sql
 run: all
 	trap 'kill 0' EXIT; fastcgi-mono-server4 /applications=/:$(CURDIR)/src/ /socket=tcp:127.0.0.1:9000 & nginx -p $(CURDIR)/ -c nginx.conf
 
-test: all
+test:
 	bash tests/run.sh
 
 .PHONY: all run test
