@@ -58,10 +58,10 @@ public class ProjectApplication_UserControls_ProjectDetail : System.Web.UI.UserC
             ddlCategory.SelectedValue = value.CategoryID;
 
             lblADContent.Text = HttpUtility.HtmlEncode(value.ADContent);
-            lblADPIC.Text = value.ADPhoto;
+            lblADPIC.Text = HttpUtility.HtmlEncode(value.ADPhoto);
             lblDescription.Text = HttpUtility.HtmlEncode(value.Description);
-            lblEmailBack.Text = value.BackEmail;
-            lblEmailCancelBack.Text = value.CancelEmail;
+            lblEmailBack.Text = HttpUtility.HtmlEncode(value.BackEmail);
+            lblEmailCancelBack.Text = HttpUtility.HtmlEncode(value.CancelEmail);
             lblVideoCode.Text = value.VideoCode;
 
             this.BindReward(value.ProjectID);

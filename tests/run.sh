@@ -12,6 +12,7 @@ row() { sqlite3 $db "SELECT CategoryID || CategoryDesc FROM Project WHERE Projec
 
 for i in $(seq 60); do page=$(curl -sf "$url?ProjectID=1") && break; sleep 1; done
 for s in '&lt;Solar&gt; Lamp' '创建者：Ann, 已认证, ann@example.com' '类别为：科技, 创建在：广东 深圳' '￥5000' \
+    'a&amp;b.jpg' 'Ann &lt;back@example.com&gt;' 'Ann &lt;cancel@example.com&gt;' \
     '<td>Sticker</td>' '<td>Lamp kit</td>' '<td>When?</td>' '<td>photo1.jpg</td>' 'selected="selected" value="1"'; do
     check "open project" "$s" "$page"
 done
