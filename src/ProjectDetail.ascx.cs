@@ -45,14 +45,14 @@ public class ProjectApplication_UserControls_ProjectDetail : System.Web.UI.UserC
         {
             this.BindCategory();
 
-            QuasaLia.WAModel.Users.User useModel = dalUser.GetModel(value.UserID);
+            QuasaLia.WAModel.Users.User userModel = dalUser.GetModel(value.UserID);
             lblProjectName.Text = HttpUtility.HtmlEncode(value.ProjectName);
             lblProjectDescDetail.Text = value.DetailDesc;
             lblStatus.Text = HttpUtility.HtmlEncode(value.Status);
             lblDueDate.Text = value.DueDate.ToString();
             lblGoal.Text = "￥" + value.Goal.ToString();
-            lblUserInfo.Text = "创建者：" + HttpUtility.HtmlEncode(useModel.NickName) + ", " + (useModel.Authenticated ? "已认证" :
-                "未认证") + ", " + HttpUtility.HtmlEncode(useModel.Email);
+            lblUserInfo.Text = "创建者：" + HttpUtility.HtmlEncode(userModel.NickName) + ", " + (userModel.Authenticated ? "已认证" :
+                "未认证") + ", " + HttpUtility.HtmlEncode(userModel.Email);
             lblCategory.Text = "类别为：" + HttpUtility.HtmlEncode(value.CategoryDesc) + ", 创建在：" + HttpUtility.HtmlEncode(dalLoc.GetLocationByCityID(value.CityCode));
 
             ddlCategory.SelectedValue = value.CategoryID;
