@@ -122,12 +122,11 @@ public class ProjectApplication_UserControls_ProjectDetail : System.Web.UI.UserC
     {
         if ((Request["ProjectID"] != null) && (Request["ProjectID"].Length > 0))
         {
-            QuasaLia.WADAL.Projects.Project proj = new QuasaLia.WADAL.Projects.Project();
-            QuasaLia.WAModel.Projects.Project projModel = proj.GetModel(int.Parse(Request["ProjectID"]));
+            QuasaLia.WAModel.Projects.Project projModel = dalProject.GetModel(int.Parse(Request["ProjectID"]));
 
             projModel.CategoryID = ddlCategory.SelectedValue;
             projModel.CategoryDesc = ddlCategory.SelectedItem.Text.Trim();
-            proj.Update(projModel);
+            dalProject.Update(projModel);
             Project = projModel;
         }
     }
